@@ -32,16 +32,14 @@ namespace alvatro
 		public static void  Log(string str)
 		{
 			if (logLevel <= (int)LogLevel.Normal) {
-				DateTime time = DateTime.Now;
-				Debug.Log (str+"\n"+time.ToString("o"));
+				Debug.Log (str+"\n"+DateTime.Now.ToString("o"));
 			}
 		}
 
 		public static void LogWarning(string str)
 		{
 			if (logLevel <= (int)LogLevel.Warnning) {
-				DateTime time = DateTime.Now;
-				Debug.LogWarning (str+"\n"+time.ToString("o"));
+				Debug.LogWarning (str+"\n"+DateTime.Now.ToString("o"));
 			}
 		}
 
@@ -56,8 +54,7 @@ namespace alvatro
 			// Errors print only while logLevel is at most Error; at None (3) or above they skip
 			// the console and go to ErrorLogAction instead, if one is set.
 			if (logLevel <= (int)LogLevel.Error) {
-				DateTime time = DateTime.Now;
-				Debug.LogError (str+"\n"+time.ToString("o"));
+				Debug.LogError (str+"\n"+DateTime.Now.ToString("o"));
 			} else {
 				if(ErrorLogAction != null)
 				{
